@@ -1,0 +1,24 @@
+using UnityEngine;
+
+public class PathShow : MonoBehaviour
+{
+    public Transform[] AllPaths;
+    public Color Cgizmoz;
+
+    void OnDrawGizmos()
+    {
+        // The result includes this object's own transform at index 0.
+        AllPaths = GetComponentsInChildren<Transform>();
+
+        int PathCount = AllPaths.Length;
+        for (int i = 0; i < PathCount; i++)
+        {
+            // Starting at index 2 links each child to the one before it and never to the root.
+            if (i > 1 && AllPaths[i] != transform)
+            {
+                int thel = i - 1;
+                Gizmos.DrawLine(AllPaths[thel].position, AllPaths[i].position);
+            }
+        }
+    }
+}
