@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty component; sliderscript holds inspector slots of this type.
+/// </summary>
+public class wheatcutter : MonoBehaviour {
+}
