@@ -64,7 +64,8 @@ public static class Commands
                     break;
                 case "pref":
                     var value = string.Join(" ", words.Skip(2));
-                    if (int.TryParse(value, out var i)) PlayerPrefs.SetInt(words[1], i);
+                    if (value.StartsWith("\"")) PlayerPrefs.SetString(words[1], value.Trim('"'));
+                    else if (int.TryParse(value, out var i)) PlayerPrefs.SetInt(words[1], i);
                     else if (float.TryParse(value, out var f)) PlayerPrefs.SetFloat(words[1], f);
                     else PlayerPrefs.SetString(words[1], value);
                     break;

@@ -33,7 +33,7 @@ public static class Scenes
     /// <summary>Array lengths that the scripts index past the default of six.</summary>
     static readonly Dictionary<string, int> Sizes = new Dictionary<string, int>
     {
-        ["extra"] = 78, ["attachment"] = 21, ["attachment1"] = 14, ["attach3"] = 10, ["btn2"] = 22, ["loc2"] = 22,
+        ["extra"] = 78, ["attachment"] = 21, ["attachment1"] = 14, ["attach3"] = 10, ["btn2"] = 22, ["loc2"] = 22, ["lvloff"] = 3,
     };
 
     /// <summary>Placeholders that the scene starts hidden.</summary>
@@ -41,6 +41,7 @@ public static class Scenes
     {
         "extra[1]", "tract[1]", "tract[2]", "tract[4]", "tract[5]", "tractortrally", "endCanvas", "pauseCanvas",
         "storycanvas", "store", "tractor_selection", "coinpurchase", "storcanvas", "loading", "reward", "promos",
+        "coins", "coi", "play", "waterfal", "chemical", "particle", "BoostShow", "seatbelt", "startbtn", "rccbtns", "WinorFail",
     };
 
     static Dictionary<(string, Type), object> shared;

@@ -52,6 +52,18 @@ public class UnityAdsRewardedButton : MonoBehaviour
 
     void check()
     {
+        ShowOptions options = new ShowOptions();
+        options.resultCallback = HandleShowResult;
+        Advertisement.Show(zoneId, options);
+    }
+
+    void HandleShowResult(ShowResult result)
+    {
+        if (result == ShowResult.Finished)
+        {
+            here = true;
+            Buses();
+        }
     }
     public void AdVidShow()
     {

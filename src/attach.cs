@@ -194,9 +194,7 @@ public class attach : MonoBehaviour
     }
     public void chemical12()
     {
-        // Looks up the tag ".", not "chemical", so the object hidden here is not the one that
-        // showed attchbtn5.
-        GameObject gb = GameObject.FindGameObjectWithTag(".");
+        GameObject gb = GameObject.FindGameObjectWithTag("chemical");
         if (gb != null)
         {
             gb.SetActive(false);

@@ -100,8 +100,6 @@ public class buttononoff : MonoBehaviour
 
             }
 
-            // Catches every story-1 level of 1 or more, so the level-2 else branch beneath it only
-            // runs for level numbers below 1 and never for level 2 itself.
             if (PlayerPrefs.GetInt("LevelNumber") >= 1)
             {
                 if (other.gameObject.tag == "Player"&&manage.man.tractortrally.activeInHierarchy)
@@ -110,8 +108,7 @@ public class buttononoff : MonoBehaviour
                     btn = true;
                 }
             }
-            else
-                if (PlayerPrefs.GetInt("LevelNumber") == 2)
+            if (PlayerPrefs.GetInt("LevelNumber") == 2)
             {
                 if (other.gameObject.tag == "Player")
                 {
