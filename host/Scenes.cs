@@ -63,7 +63,7 @@ public static class Scenes
         foreach (var placeholder in shared.Where(p => Hidden.Contains(p.Key.Item1)).Select(p => p.Value))
             if (placeholder is GameObject go) go.SetActive(false);
             else if (placeholder is Behaviour b) b.enabled = false;
-        Find<Levels>()?.btn2.ToList().ForEach(b => b.AddComponent<Button>());
+        Find<Levels>()?.btn2.ToList().ForEach(b => b.AddComponent<Button>().interactable = false);
         Find<management>()?.gameObject.AddComponent<Rigidbody>();
         Find<onoff_script>()?.gameObject.AddComponent<Renderer>();
         if (Find<camerasc>() is camerasc cameras)
@@ -75,6 +75,7 @@ public static class Scenes
         {
             new GameObject("Arro child").transform.parent = man.Arro;
             Find<attach>().carControllers = man.rcc;
+            Find<sliderscript1>().mainSlider = Blank("timer bar").AddComponent<Slider>();
             Find<EndingScreen>().transform.parent = Find<GamePoint>().endCanvas.transform;
         }
     }

@@ -11,7 +11,7 @@ public class MenuTests : Play
     public void MenuOpensAtFullVolumeOnTheStartCanvasWithLevelsLocked()
     {
         AudioListener.volume = 0.3f;
-        Open(Menu, "SoundOnOff 1");
+        Open(Menu, "SoundOnOff 1", "story 1", "lockNumb 3");
         var menu = Get<PlayScreen>();
         Assert.Equal(1, AudioListener.volume);
         Assert.True(menu.soundoff.activeSelf);
@@ -20,6 +20,7 @@ public class MenuTests : Play
         Assert.False(menu.LevelCanvas.enabled);
         Assert.All(Get<Levels>().btn2, b => Assert.False(b.GetComponent<Button>().interactable));
         Assert.All(Get<Levels>().loc2, l => Assert.True(l.activeSelf));
+        Assert.All(Get<Levels>().levelsLocked, l => Assert.False(l.activeSelf));
 
         PauseSetting.levelbool = true;
         Reload();
