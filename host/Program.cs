@@ -91,7 +91,7 @@ public static class Commands
                     throw new ArgumentException($"unknown command {words[0]}");
             }
         }
-        catch (Exception e) when (e is ArgumentException || e is FormatException || e is IndexOutOfRangeException || e is InvalidCastException)
+        catch (Exception e)
         {
             Console.WriteLine("error: " + e.Message);
         }

@@ -63,6 +63,7 @@ public static class Scenes
         foreach (var placeholder in shared.Where(p => Hidden.Contains(p.Key.Item1)).Select(p => p.Value))
             if (placeholder is GameObject go) go.SetActive(false);
             else if (placeholder is Behaviour b) b.enabled = false;
+        // What the scripts look up on their objects, and the few objects the scene joins.
         Find<Levels>()?.btn2.ToList().ForEach(b => b.AddComponent<Button>().interactable = false);
         Find<management>()?.gameObject.AddComponent<Rigidbody>();
         Find<onoff_script>()?.gameObject.AddComponent<Renderer>();
