@@ -83,7 +83,6 @@ namespace UnityEngine
         public static void Frame()
         {
             frame++;
-            Time.unscaledDeltaTime = FrameTime;
             Time.realtimeSinceStartup += FrameTime;
             Time.deltaTime = FrameTime * Time.timeScale;
             Time.time += Time.deltaTime;

@@ -8,7 +8,7 @@ public class LevelTests : Play
 {
     static void Near(Vector3 expected, Vector3 actual)
     {
-        Assert.True((expected - actual).magnitude < 0.05f, $"expected {expected}, got {actual}");
+        Assert.True((expected - actual).sqrMagnitude < 0.0025f, $"expected {expected}, got {actual}");
     }
 
     [Fact]
