@@ -40,10 +40,9 @@ public static class Commands
             {
                 case "click":
                     var (script, method) = Split(words[1]);
-                    var click = script.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.Instance, Type.EmptyTypes)
-                        ?? throw new ArgumentException($"{words[1]} is no public method");
-                    try { click.Invoke(script, null); }
-                    catch (TargetInvocationException e) { Debug.LogException(e.InnerException); }
+                    if (script.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.Instance, Type.EmptyTypes) == null)
+                        throw new ArgumentException($"{words[1]} is no public method");
+                    Engine.Call(script, method);
                     break;
                 case "enter":
                 case "exit":
@@ -96,9 +95,6 @@ public static class Commands
             Console.WriteLine("error: " + e.Message);
         }
     }
-
-    /// <summary>The loaded scene's script of that type.</summary>
-    public static T Find<T>() where T : Component => Engine.Objects.Select(o => o.GetComponent<T>()).FirstOrDefault(c => c != null);
 
     static MonoBehaviour Script(string name) =>
         Engine.Objects.SelectMany(o => o.components.OfType<MonoBehaviour>()).FirstOrDefault(b => b.GetType().Name == name || b.GetType().FullName == name)

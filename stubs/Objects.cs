@@ -29,19 +29,12 @@ namespace UnityEngine
 
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
         {
-            if (original is Component c)
-            {
-                var copy = c.gameObject.Clone(null);
-                copy.transform.position = position;
-                copy.transform.rotation = rotation;
-                copy.Activate();
-                return (T)(Object)copy.components[c.gameObject.components.IndexOf(c)];
-            }
-            var go = ((GameObject)(Object)original).Clone(null);
-            go.transform.position = position;
-            go.transform.rotation = rotation;
-            go.Activate();
-            return (T)(Object)go;
+            var source = original as GameObject ?? ((Component)(Object)original).gameObject;
+            var copy = source.Clone(null);
+            copy.transform.position = position;
+            copy.transform.rotation = rotation;
+            copy.Activate();
+            return original is Component c ? (T)(Object)copy.components[source.components.IndexOf(c)] : (T)(Object)copy;
         }
     }
 
@@ -110,7 +103,7 @@ namespace UnityEngine
 
         internal GameObject Clone(Transform parent)
         {
-            var go = new GameObject(parent == null ? name + "(Clone)" : name) { tag = tag, active = active, destroyed = false };
+            var go = new GameObject(parent == null ? name + "(Clone)" : name) { tag = tag, active = active };
             go.transform.parent = parent;
             go.transform.position = transform.position;
             go.transform.rotation = transform.rotation;

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -42,7 +43,8 @@ public abstract class Play
         foreach (var line in lines) Commands.Run(line);
     }
 
-    protected static T Get<T>() where T : Component => Commands.Find<T>();
+    /// <summary>The loaded scene's script of that type.</summary>
+    protected static T Get<T>() where T : Component => Engine.Objects.Select(o => o.GetComponent<T>()).FirstOrDefault(c => c != null);
 
     /// <summary>What the scripts have logged since the scene opened, then clears it.</summary>
     protected string Log()

@@ -9,7 +9,7 @@ public class RuleTests : Play
     /// <summary>Chooses the level and tells whether the store opened (else the load began).</summary>
     static bool StoreOpens(int level)
     {
-        var levels = Commands.Find<Levels>();
+        var levels = Get<Levels>();
         levels.store.enabled = levels.loading.enabled = false;
         Do($"click Levels.Level{level}");
         Assert.NotEqual(levels.store.enabled, levels.loading.enabled);
@@ -61,7 +61,7 @@ public class RuleTests : Play
     [Fact]
     public void LevelStartUnlocksAllButTheLastLevelOfTheLockKey()
     {
-        static bool[] Unlocked() => Commands.Find<Levels>().btn2.Take(5).Select(b => b.GetComponent<Button>().interactable).ToArray();
+        static bool[] Unlocked() => Get<Levels>().btn2.Take(5).Select(b => b.GetComponent<Button>().interactable).ToArray();
         Open(Menu, "story 1", "LevelNumber 5");
         Do("click Levels.levelstart");
         Assert.Equal(5, Pref("lockNumb"));
