@@ -22,6 +22,7 @@ public class AnimatedText1 : MonoBehaviour
     public Image im;
     public AudioSource[] aud;
     bool audio1;
+    bool clearing;
     
     void Awake()
     {
@@ -46,11 +47,12 @@ public class AnimatedText1 : MonoBehaviour
     void stri()
     {
         // The bounds check on stringIndex runs first, so the index is never read past the last
-        // statement.
-        if (stringIndex < MissionStateMent.Length && CharterIndex > MissionStateMent[stringIndex].Length)
+        // statement. clearing keeps it to one ClearingScreen per statement.
+        if (!clearing && stringIndex < MissionStateMent.Length && CharterIndex > MissionStateMent[stringIndex].Length)
         {
             if (gameObject.activeInHierarchy != false)
             {
+                clearing = true;
                 StartCoroutine("ClearingScreen");
             }
         }
@@ -58,6 +60,8 @@ public class AnimatedText1 : MonoBehaviour
 
     public void textcall()
     {
+        // Only one typing coroutine runs: the one from the last call replaces the earlier one.
+        StopCoroutine("WaitForNextLetter");
         if(gameObject.activeInHierarchy!=false)
         StartCoroutine("WaitForNextLetter");
     }
@@ -75,7 +79,7 @@ public class AnimatedText1 : MonoBehaviour
             // CharterIndex runs from 0 up to the length inclusive, so the last step shows the
             // whole text. For "Go" the steps show "", "G", "Go", then the index reaches 3 and
             // stops.
-            if (CharterIndex <= MissionStateMent[stringIndex].Length)
+            if (stringIndex < MissionStateMent.Length && CharterIndex <= MissionStateMent[stringIndex].Length)
             {
                 // Set the string portion visible on the TextArea
                 TextArea.text = MissionStateMent[stringIndex].Substring(0, CharterIndex);
@@ -113,6 +117,7 @@ public class AnimatedText1 : MonoBehaviour
         stringIndex++;
         CharterIndex = 0;
         audio1 = false;
+        clearing = false;
       
         }
     

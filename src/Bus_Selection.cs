@@ -242,6 +242,7 @@ public class Bus_Selection : MonoBehaviour {
             x.SetActive(false);
         stor3.SetActive (true);
         Selectbutton.SetActive(false);
+        storycanvas.enabled = false;
         LevelCanvas.enabled = true;
         Levels.le.levelstart ();
 		lvloff [0].SetActive (true);
@@ -259,6 +260,7 @@ public class Bus_Selection : MonoBehaviour {
             x.SetActive(true);
         foreach (GameObject x in stor1Items)
             x.SetActive(true);
+        storycanvas.enabled = false;
         LevelCanvas.enabled = true;
         Levels.le.levelstart ();
 		Selectbutton.SetActive (true);
@@ -474,7 +476,7 @@ public class Bus_Selection : MonoBehaviour {
                 {
                     Debug.Log("apni conditionnn");
                     buy1.SetActive(true);
-                    Selectbutton.SetActive(false);
+                    selectbtn.SetActive(false);
                 }
                 buy2.SetActive(false);
                 Debug.Log("trac 1");

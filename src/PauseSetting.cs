@@ -20,13 +20,12 @@ public static bool levelbool=false;
 	void Start()
 	{
 	
-		// A missing volume112 key reads as 0, so a first run starts with the listener at zero
-		// volume.
+		// A missing volume112 key reads as 1, so a first run starts at full volume, as the menu does.
 		Debug.Log(PlayerPrefs.GetFloat("volume112"));
-		AudioListener.volume = PlayerPrefs.GetFloat("volume112");
+		AudioListener.volume = PlayerPrefs.GetFloat("volume112", 1);
 		Debug.Log(PlayerPrefs.GetFloat("AudioListener.volume112"));
 		// Zero volume also pauses the listener; any other saved value unpauses it.
-		if(PlayerPrefs.GetFloat("volume112")==0)
+		if(PlayerPrefs.GetFloat("volume112", 1)==0)
 		{
 	AudioListener.pause=true;
 	}

@@ -31,6 +31,7 @@ promos.SetActive(true);
         screenImage.Apply();
 		promos.SetActive(false);
         byte[] imageBytes = screenImage.EncodeToPNG();
+        Destroy(screenImage);
 		// CreateDirectory does nothing if the folder already exists. Each share overwrites the
 		// same file.
 		Directory.CreateDirectory(Application.persistentDataPath+ "/Renlano");

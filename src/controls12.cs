@@ -46,8 +46,8 @@ public class controls12 : MonoBehaviour
             Debug.Log("has           ........   key");
         }
         print("controooooool" + PlayerPrefs.GetInt("control"));
-        // 1 is the steering wheel, 2 is buttons, and 3 is tilt; any other value leaves
-        // RCC_Settings unchanged.
+        // 1 is the steering wheel, 2 is buttons, and 3 is tilt, as is the 0 that sterring stores
+        // after tilt; any other value leaves RCC_Settings unchanged.
         if (PlayerPrefs.GetInt("control") == 1)
         {
 
@@ -63,7 +63,7 @@ public class controls12 : MonoBehaviour
             Debug.Log("btn");
 
         }
-        else if (PlayerPrefs.GetInt("control") == 3)
+        else if (PlayerPrefs.GetInt("control") == 3 || PlayerPrefs.GetInt("control") == 0)
         {
             RCC_Settings.Instance.useAccelerometerForSteering = true;
             RCC_Settings.Instance.useSteeringWheelForSteering = false;

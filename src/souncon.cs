@@ -14,13 +14,13 @@ public class souncon : MonoBehaviour
         graphic_slider.value = PlayerPrefs.GetFloat("volume112");
         AudioListener.volume = graphic_slider.value;
         // This check runs after the read above, so on a first run 0 is applied and then replaced
-        // with 1.
+        // with 1, on the slider and the listener both.
         if (!PlayerPrefs.HasKey("volume112"))
         {
             AudioListener.volume = 1;
             graphic_slider.value = 1;
             Debug.Log("hassssssss keyyyyyyyyyyy...........");
-            graphic_slider.value = PlayerPrefs.GetFloat("volume112");
+            graphic_slider.value = PlayerPrefs.GetFloat("volume112", 1);
 
         }
 

@@ -30,7 +30,7 @@ namespace UnityEngine
         public static bool quitting { get; internal set; }
 
         class Timer { public MonoBehaviour owner; public string method; public float due, rate; }
-        class Routine { public MonoBehaviour owner; public IEnumerator body; public int frame; public float until; public bool realtime, endOfFrame; }
+        class Routine { public MonoBehaviour owner; public IEnumerator body; public string name; public int frame; public float until; public bool realtime, endOfFrame; }
 
         /// <summary>Adds a scene in build order; its builder makes the objects and fills their fields.</summary>
         public static void AddScene(string name, Action build) => scenes.Add((name, build));
@@ -158,13 +158,16 @@ namespace UnityEngine
             }
         }
 
-        internal static Coroutine Start(MonoBehaviour owner, IEnumerator body)
+        internal static Coroutine Start(MonoBehaviour owner, IEnumerator body, string name = null)
         {
             if (body == null) return null;
-            var routine = new Routine { owner = owner, body = body };
+            var routine = new Routine { owner = owner, body = body, name = name };
             if (Step(routine)) routines.Add(routine);
             return new Coroutine();
         }
+
+        internal static void Stop(MonoBehaviour owner, string name) =>
+            routines.RemoveAll(r => r.owner == owner && r.name == name);
 
         static void RunRoutines(bool endOfFrame)
         {
@@ -172,7 +175,7 @@ namespace UnityEngine
             {
                 bool ready = r.endOfFrame ? endOfFrame
                     : !endOfFrame && r.frame < frame && (r.realtime ? Time.realtimeSinceStartup : Time.time) >= r.until;
-                if (!ready) continue;
+                if (!ready || !routines.Contains(r)) continue;
                 if (r.owner.destroyed || !Step(r)) routines.Remove(r);
             }
         }

@@ -27,6 +27,8 @@ namespace UnityEngine
         public override int GetHashCode() => base.GetHashCode();
         public override string ToString() => name;
 
+        public static void Destroy(Object obj) => obj.destroyed = true;
+
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
         {
             var source = original as GameObject ?? ((Component)(Object)original).gameObject;
@@ -192,7 +194,8 @@ namespace UnityEngine
         public void CancelInvoke(string methodName) => Engine.Cancel(this, methodName);
 
         public Coroutine StartCoroutine(IEnumerator routine) => Engine.Start(this, routine);
-        public Coroutine StartCoroutine(string methodName) => Engine.Start(this, (IEnumerator)Engine.Call(this, methodName));
+        public Coroutine StartCoroutine(string methodName) => Engine.Start(this, (IEnumerator)Engine.Call(this, methodName), methodName);
+        public void StopCoroutine(string methodName) => Engine.Stop(this, methodName);
 
         public static void print(object message) => Debug.Log(message);
 

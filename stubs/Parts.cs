@@ -65,7 +65,7 @@ namespace UnityEngine
         internal static IEnumerable<KeyValuePair<string, object>> All => values.OrderBy(v => v.Key, StringComparer.Ordinal);
 
         public static int GetInt(string key) => values.TryGetValue(key, out var v) && v is int i ? i : 0;
-        public static float GetFloat(string key) => values.TryGetValue(key, out var v) && v is float f ? f : 0;
+        public static float GetFloat(string key, float defaultValue = 0) => values.TryGetValue(key, out var v) && v is float f ? f : defaultValue;
         public static string GetString(string key) => values.TryGetValue(key, out var v) && v is string s ? s : "";
         public static void SetInt(string key, int value) => values[key] = value;
         public static void SetFloat(string key, float value) => values[key] = value;

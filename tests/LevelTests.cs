@@ -197,6 +197,8 @@ public class LevelTests : Play
     [Fact]
     public void PauseMenuPausesResumesRestartsAndLeaves()
     {
+        Open(Level);
+        Assert.Equal((1f, false), (AudioListener.volume, AudioListener.pause));
         Open(Level, "volume112 0.5");
         var pause = Get<PauseSetting>();
         Do("click PauseSetting.pause");
@@ -227,18 +229,20 @@ public class LevelTests : Play
     {
         Open(Level);
         var text = Get<AnimatedText1>();
-        var seen = new HashSet<string>();
-        for (int i = 0; i < 400; i++)
+        var seen = new List<string>();
+        for (int i = 0; i < 700; i++)
         {
             Engine.Frame();
-            seen.Add(text.TextArea.text ?? "");
+            if (seen.LastOrDefault() != (text.TextArea.text ?? "")) seen.Add(text.TextArea.text ?? "");
         }
-        Assert.Contains("Hook up the plough.", seen);
-        Assert.Contains(seen, s => s.StartsWith("Plough"));
-        Assert.Contains("waitttt", Log());
+        var typed = text.MissionStateMent.SelectMany(s => Enumerable.Range(0, s.Length + 1).Select(n => s.Substring(0, n)));
+        Assert.Equal(typed.Append(""), seen);
+        var log = Log();
+        Assert.Contains("waitttt", log);
+        Assert.DoesNotContain("Exception", log);
         Assert.True(text.aud[0].isPlaying && text.aud[1].isPlaying);
         Assert.False(text.this1.activeSelf);
-        Assert.True(text.stringIndex >= 2);
+        Assert.Equal(2, text.stringIndex);
     }
 
     [Fact]

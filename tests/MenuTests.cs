@@ -263,6 +263,8 @@ public class MenuTests : Play
     [Fact]
     public void VolumeSliderAppliesAndSavesTheVolume()
     {
+        Open(Menu);
+        Assert.Equal((1f, 1f), (Get<souncon>().graphic_slider.value, AudioListener.volume));
         Open(Menu, "volume112 0.7");
         var sound = Get<souncon>();
         Assert.Equal(0.7f, sound.graphic_slider.value);
