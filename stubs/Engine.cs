@@ -175,7 +175,7 @@ namespace UnityEngine
             {
                 bool ready = r.endOfFrame ? endOfFrame
                     : !endOfFrame && r.frame < frame && (r.realtime ? Time.realtimeSinceStartup : Time.time) >= r.until;
-                if (!ready || !routines.Contains(r)) continue;
+                if (!ready) continue;
                 if (r.owner.destroyed || !Step(r)) routines.Remove(r);
             }
         }
