@@ -111,8 +111,8 @@ public class AnimatedText1 : MonoBehaviour
         Debug.Log("waitttt");
         // Set the string to null
         TextArea.text = null;
-        this1.gameObject.SetActive(false);
-        other.gameObject.SetActive(true);
+        this1.SetActive(false);
+        other.SetActive(true);
         // Moves on to the next statement and restarts typing from its first character.
         stringIndex++;
         CharterIndex = 0;

@@ -45,7 +45,7 @@ public class CheckKnock : MonoBehaviour {
             if (i == j)
             {
 
-                knock.text = (i +" One ").ToString();
+                knock.text = i +" One ";
 
                 if (other.gameObject.tag == "Vehicle")
                 {
@@ -55,7 +55,7 @@ public class CheckKnock : MonoBehaviour {
                 else if (other.gameObject.tag == "Player")
                 {
                     WinorFail.SetActive(true);
-                    WFText.text = (PlayerPrefs.GetInt("PlayerPos")).ToString()+"  Position";
+                    WFText.text = PlayerPrefs.GetInt("PlayerPos").ToString()+"  Position";
                     // A 3-second delay lets the result panel show before the menu scene loads.
                     Invoke("func",3f);
                 }

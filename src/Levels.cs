@@ -107,7 +107,7 @@ public class Levels : MonoBehaviour
         if (PlayerPrefs.HasKey("GoldAmount"))
         {
             playername.SetActive(true);
-            player.text = (PlayerPrefs.GetString("GoldAmount")).ToString();
+            player.text = PlayerPrefs.GetString("GoldAmount");
         }
     }
 
@@ -146,7 +146,7 @@ public class Levels : MonoBehaviour
         {
 
             Debug.Log("llllllkkk");
-            (currentButton.image.sprite) = newSprite;
+            currentButton.image.sprite = newSprite;
 
         }
     }
@@ -1707,30 +1707,27 @@ public class Levels : MonoBehaviour
         
         if(storyIndex == 1)
         {
-            string tempString = "Story1Start";
             // Event Parameter
             var parameters = new Dictionary<string, object>();
             parameters.Add("level", i);
             // Log an event
-            Analytics.CustomEvent(tempString, parameters);
+            Analytics.CustomEvent("Story1Start", parameters);
         }
         else if(storyIndex == 2)
         {
-            string tempString = "Story2Start";
             // Event Parameter
             var parameters = new Dictionary<string, object>();
             parameters.Add("level", i);
             // Log an event
-            Analytics.CustomEvent(tempString, parameters);
+            Analytics.CustomEvent("Story2Start", parameters);
         }
         else if (storyIndex == 3)
         {
-            string tempString = "Story3Start";
             // Event Parameter
             var parameters = new Dictionary<string, object>();
             parameters.Add("level", i);
             // Log an event
-            Analytics.CustomEvent(tempString, parameters);
+            Analytics.CustomEvent("Story3Start", parameters);
         }
     }
     

@@ -16,8 +16,7 @@ public class PathShow : MonoBehaviour
             // Starting at index 2 links each child to the one before it and never to the root.
             if (i > 1 && AllPaths[i] != transform)
             {
-                int thel = i - 1;
-                Gizmos.DrawLine(AllPaths[thel].position, AllPaths[i].position);
+                Gizmos.DrawLine(AllPaths[i - 1].position, AllPaths[i].position);
             }
         }
     }

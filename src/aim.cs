@@ -21,7 +21,6 @@
                 GameObject[] targo;
                 targo = GameObject.FindGameObjectsWithTag("aim1");
 
-                GameObject closestenemy;
                 float distance1 = Mathf.Infinity;
                 Vector3 position1 = transform.position;
                 foreach (GameObject enemy1 in targo)
@@ -32,7 +31,6 @@
                     float currentDistance = difference.sqrMagnitude;
                     if (currentDistance < distance1)
                     {
-                        closestenemy = enemy1;
                         distance1 = currentDistance;
 
                         // LookAt runs each time a closer target is found, so the last call faces
@@ -46,7 +44,6 @@
                 GameObject[] targe;
                 targe = GameObject.FindGameObjectsWithTag("aim");
 
-                GameObject closestenemy;
                 float distance1 = Mathf.Infinity;
                 Vector3 position1 = transform.position;
                 foreach (GameObject enemy1 in targe)
@@ -55,7 +52,6 @@
                     float currentDistance = difference.sqrMagnitude;
                     if (currentDistance < distance1)
                     {
-                        closestenemy = enemy1;
                         distance1 = currentDistance;
 
                         Vector3 targetDir = enemy1.transform.position - this.transform.position;

@@ -20,7 +20,6 @@ public class aim2 : MonoBehaviour
                 GameObject[] targo;
                 targo = GameObject.FindGameObjectsWithTag("ride1");
 
-                GameObject closestenemy;
                 float distance1 = Mathf.Infinity;
                 Vector3 position1 = transform.position;
                 foreach (GameObject enemy1 in targo)
@@ -31,7 +30,6 @@ public class aim2 : MonoBehaviour
                     float currentDistance = difference.sqrMagnitude;
                     if (currentDistance < distance1)
                     {
-                        closestenemy = enemy1;
                         distance1 = currentDistance;
 
                         // The full 3D LookAt snaps at once, tilting up or down too. Each closer
@@ -45,7 +43,6 @@ public class aim2 : MonoBehaviour
                 GameObject[] targe;
                 targe = GameObject.FindGameObjectsWithTag("RIDE");
 
-                GameObject closestenemy;
                 float distance1 = Mathf.Infinity;
                 Vector3 position1 = transform.position;
                 foreach (GameObject enemy1 in targe)
@@ -54,7 +51,6 @@ public class aim2 : MonoBehaviour
                     float currentDistance = difference.sqrMagnitude;
                     if (currentDistance < distance1)
                     {
-                        closestenemy = enemy1;
                         distance1 = currentDistance;
 
                         this.transform.LookAt(enemy1.transform);

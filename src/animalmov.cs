@@ -21,7 +21,7 @@ public class animalmov : MonoBehaviour
     /// </summary>
     void OnCollisionEnter(Collision other)
     {
-        if (other.gameObject.tag != ("terrian1"))
+        if (other.gameObject.tag != "terrian1")
         {
           
             Y.transform.localEulerAngles = new Vector3(0, Y.transform.localEulerAngles.y - 180, 0);

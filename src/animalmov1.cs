@@ -17,7 +17,7 @@ public class animalmov1 : MonoBehaviour
     void OnCollisionEnter(Collision other)
     {
         // Only objects tagged "cube1" turn Y around by 180 degrees. Other contacts are ignored.
-        if (other.gameObject.tag == ("cube1"))
+        if (other.gameObject.tag == "cube1")
         {
             Y.transform.localEulerAngles = new Vector3(0, Y.transform.localEulerAngles.y + 180, 0);
         }

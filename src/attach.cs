@@ -106,8 +106,8 @@ public class attach : MonoBehaviour
            
         }
         // Swaps the plough's two extr states, so extr must hold at least two entries.
-        extr[0].gameObject.SetActive(false);
-        extr[1].gameObject.SetActive(true);
+        extr[0].SetActive(false);
+        extr[1].SetActive(true);
 
             gameObject.SetActive(false);
             GamePoint.game.harvester1 = true;
@@ -123,8 +123,8 @@ public class attach : MonoBehaviour
             gb.SetActive(false);
             
         }
-        part11.gameObject.SetActive(false);
-        part111.gameObject.SetActive(false);
+        part11.SetActive(false);
+        part111.SetActive(false);
 
         part1.SetActive(true);
         gameObject.SetActive(false);

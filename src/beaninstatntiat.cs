@@ -8,7 +8,7 @@ public class beaninstatntiat : MonoBehaviour
     void intan()
     {
         // A new body is created on every tick and is never destroyed here.
-        Rigidbody rocketInstance = Instantiate(rocketPrefab, barrelEnd.position, barrelEnd.rotation);
+        Instantiate(rocketPrefab, barrelEnd.position, barrelEnd.rotation);
     }
     void Start()
     {

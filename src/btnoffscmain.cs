@@ -37,8 +37,7 @@ public class btnoffscmain : MonoBehaviour
     {
         // Parses ak[4]'s label as an int, so non-numeric text throws; each 0.1 second tick takes
         // 10 from it, roughly 200 over the 2 seconds.
-        string s = Bus_Selection.bs.ak[4].text.ToString();
-        a = int.Parse(s);
+        a = int.Parse(Bus_Selection.bs.ak[4].text);
         a = a - 10;
         Bus_Selection.bs.ak[4].text = a.ToString();
     }

@@ -30,7 +30,7 @@ public class cowlvl : MonoBehaviour
         manage.man.extra[26].SetActive(false);
         manage.man.extra[29].SetActive(true);
             // Hides the first child of the guide arrow.
-            manage.man.Arro.GetChild(0).transform.gameObject.SetActive(false);
+            manage.man.Arro.GetChild(0).gameObject.SetActive(false);
             Invoke("win", 2f);
       
     }

@@ -59,7 +59,7 @@ void Update () {
 
 				else if (PlayerPrefs.GetInt("LevelNumber") == 3)
 			{
-				value1 = (count.countman.orgcou / count.countman.countt);
+				value1 = count.countman.orgcou / count.countman.countt;
 				if (!sl12) {
 					mainSlider.value = value1;
 				}
