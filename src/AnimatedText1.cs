@@ -21,7 +21,7 @@ public class AnimatedText1 : MonoBehaviour
 
     public Image im;
     public AudioSource[] aud;
-    bool audio1;
+    bool clipPlayed;
     bool clearing;
     
     void Awake()
@@ -86,14 +86,14 @@ public class AnimatedText1 : MonoBehaviour
                 {
                     CharterIndex++;
                 }
-                // audio1 keeps each statement's clip to one Play call until ClearingScreen resets
-                // it.
-                if (!audio1)
+                // clipPlayed keeps each statement's clip to one Play call until ClearingScreen
+                // resets it.
+                if (!clipPlayed)
                 {
                     if (aud[stringIndex].isPlaying == false)
                     {
                         aud[stringIndex].Play();
-                        audio1 = true;
+                        clipPlayed = true;
                     }
                 }
             }
@@ -116,7 +116,7 @@ public class AnimatedText1 : MonoBehaviour
         // Moves on to the next statement and restarts typing from its first character.
         stringIndex++;
         CharterIndex = 0;
-        audio1 = false;
+        clipPlayed = false;
         clearing = false;
       
         }

@@ -6,13 +6,13 @@ using GameAnalyticsSDK.Events;
 using UnityEngine.Advertisements;
 
 /// <summary>
-/// Knockout gate. j is one more than the active "Vehicle" count, so the j-th car through in a round
-/// is out.
+/// Knockout gate. knockoutPlace is one more than the active "Vehicle" count, so the car through in
+/// that place in a round is out.
 /// </summary>
 public class CheckKnock : MonoBehaviour {
     public Text knock;
-    int i;
-    int j;
+    int crossed;
+    int knockoutPlace;
     int winorretry;
     GameObject[] AICars;
     public GameObject WinorFail;
@@ -28,7 +28,7 @@ public class CheckKnock : MonoBehaviour {
         // Recounted every frame, because knocked-out cars are deactivated and
         // FindGameObjectsWithTag skips inactive objects.
         AICars = GameObject.FindGameObjectsWithTag("Vehicle");
-        j = AICars.Length + 1;
+        knockoutPlace = AICars.Length + 1;
     }
     private void func()
     {
@@ -39,13 +39,13 @@ public class CheckKnock : MonoBehaviour {
     {
         if (other.gameObject.tag == "Vehicle" || other.gameObject.tag == "Player")
         {
-            i++;
-            // With 3 active rivals, j is 4, so the fourth crossing ends the round and i restarts
-            // at 0.
-            if (i == j)
+            crossed++;
+            // With 3 active rivals, knockoutPlace is 4, so the fourth crossing ends the round and
+            // crossed restarts at 0.
+            if (crossed == knockoutPlace)
             {
 
-                knock.text = i +" One ";
+                knock.text = crossed +" One ";
 
                 if (other.gameObject.tag == "Vehicle")
                 {
@@ -59,7 +59,7 @@ public class CheckKnock : MonoBehaviour {
                     // A 3-second delay lets the result panel show before the menu scene loads.
                     Invoke("func",3f);
                 }
-                i = 0;
+                crossed = 0;
             }
            
         }

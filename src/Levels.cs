@@ -1697,19 +1697,19 @@ public class Levels : MonoBehaviour
 
 
     /// <summary>
-    /// Records i under "LevelCompletCounter" for every story value, and sends one custom event per
+    /// Records level under "LevelCompletCounter" for every story value, and sends one custom event per
     /// start: Story1Start, Story2Start or Story3Start, with the level number as the "level"
     /// parameter. Any story value other than 1, 2 or 3 sends no event.
     /// </summary>
-    public void OnCheck_LevelAnalytics(int storyIndex,int i)
+    public void OnCheck_LevelAnalytics(int storyIndex,int level)
     {
-        PlayerPrefs.SetInt("LevelCompletCounter", i);
+        PlayerPrefs.SetInt("LevelCompletCounter", level);
         
         if(storyIndex == 1)
         {
             // Event Parameter
             var parameters = new Dictionary<string, object>();
-            parameters.Add("level", i);
+            parameters.Add("level", level);
             // Log an event
             Analytics.CustomEvent("Story1Start", parameters);
         }
@@ -1717,7 +1717,7 @@ public class Levels : MonoBehaviour
         {
             // Event Parameter
             var parameters = new Dictionary<string, object>();
-            parameters.Add("level", i);
+            parameters.Add("level", level);
             // Log an event
             Analytics.CustomEvent("Story2Start", parameters);
         }
@@ -1725,7 +1725,7 @@ public class Levels : MonoBehaviour
         {
             // Event Parameter
             var parameters = new Dictionary<string, object>();
-            parameters.Add("level", i);
+            parameters.Add("level", level);
             // Log an event
             Analytics.CustomEvent("Story3Start", parameters);
         }

@@ -265,23 +265,23 @@ public void quite()
     {
         if (PlayerPrefs.GetInt("story") == 3)
         {
-            string NameAnalytics3 = "Quit_Level_Story2_" + PlayerPrefs.GetInt("LevelNumber2");
+            string NameAnalytics = "Quit_Level_Story2_" + PlayerPrefs.GetInt("LevelNumber2");
             // The parameter keys contain trailing spaces, and reports must match them exactly.
             var parameter = new Dictionary<string, object> { { "Quit ", counter } };
-            Analytics.CustomEvent(NameAnalytics3, parameter);
+            Analytics.CustomEvent(NameAnalytics, parameter);
         }
         if (PlayerPrefs.GetInt("story") == 2)
         {
-            string NameAnalytics3 = "Quit_Level_Story1_" + PlayerPrefs.GetInt("LevelNumber1");
+            string NameAnalytics = "Quit_Level_Story1_" + PlayerPrefs.GetInt("LevelNumber1");
             var parameter = new Dictionary<string, object> { { "Quit ", counter } };
-            Analytics.CustomEvent(NameAnalytics3, parameter);
+            Analytics.CustomEvent(NameAnalytics, parameter);
         }
         
             // The event name embeds the stored total, so each distinct total becomes a separate
             // event name.
-            string NameAnalyticst = "User_Played_Time_" + PlayerPrefs.GetFloat("user_time");
-            var parameter1 = new Dictionary<string, object> { { "User_Played_Time_ ", PlayerPrefs.GetFloat("user_time") } };
-            Analytics.CustomEvent(NameAnalyticst, parameter1);
+            string NameAnalyticsTime = "User_Played_Time_" + PlayerPrefs.GetFloat("user_time");
+            var parameterTime = new Dictionary<string, object> { { "User_Played_Time_ ", PlayerPrefs.GetFloat("user_time") } };
+            Analytics.CustomEvent(NameAnalyticsTime, parameterTime);
         Debug.Log("quiteeeeeeeeeee");
     }
 

@@ -18,43 +18,43 @@
             // object exists.
             if (GameObject.FindWithTag("aim1") != null)
             {
-                GameObject[] targo;
-                targo = GameObject.FindGameObjectsWithTag("aim1");
+                GameObject[] targets;
+                targets = GameObject.FindGameObjectsWithTag("aim1");
 
-                float distance1 = Mathf.Infinity;
-                Vector3 position1 = transform.position;
-                foreach (GameObject enemy1 in targo)
+                float closestDistance = Mathf.Infinity;
+                Vector3 position = transform.position;
+                foreach (GameObject target in targets)
                 {
-                    Vector3 difference = enemy1.transform.position - position1;
+                    Vector3 difference = target.transform.position - position;
                     // Comparing squared distances skips the square root and keeps the same nearest
                     // target.
                     float currentDistance = difference.sqrMagnitude;
-                    if (currentDistance < distance1)
+                    if (currentDistance < closestDistance)
                     {
-                        distance1 = currentDistance;
+                        closestDistance = currentDistance;
 
                         // LookAt runs each time a closer target is found, so the last call faces
                         // the nearest one.
-                        this.transform.LookAt(enemy1.transform);
+                        this.transform.LookAt(target.transform);
                     }
                 }
             }
             else if (GameObject.FindWithTag("aim") != null)
             {
-                GameObject[] targe;
-                targe = GameObject.FindGameObjectsWithTag("aim");
+                GameObject[] targets;
+                targets = GameObject.FindGameObjectsWithTag("aim");
 
-                float distance1 = Mathf.Infinity;
-                Vector3 position1 = transform.position;
-                foreach (GameObject enemy1 in targe)
+                float closestDistance = Mathf.Infinity;
+                Vector3 position = transform.position;
+                foreach (GameObject target in targets)
                 {
-                    Vector3 difference = enemy1.transform.position - position1;
+                    Vector3 difference = target.transform.position - position;
                     float currentDistance = difference.sqrMagnitude;
-                    if (currentDistance < distance1)
+                    if (currentDistance < closestDistance)
                     {
-                        distance1 = currentDistance;
+                        closestDistance = currentDistance;
 
-                        Vector3 targetDir = enemy1.transform.position - this.transform.position;
+                        Vector3 targetDir = target.transform.position - this.transform.position;
                         // Flattening the height makes the pointer turn only around the vertical
                         // axis.
                         targetDir.y = 0;

@@ -17,43 +17,43 @@ public class aim2 : MonoBehaviour
         {
             if (GameObject.FindWithTag("ride1") != null)
             {
-                GameObject[] targo;
-                targo = GameObject.FindGameObjectsWithTag("ride1");
+                GameObject[] targets;
+                targets = GameObject.FindGameObjectsWithTag("ride1");
 
-                float distance1 = Mathf.Infinity;
-                Vector3 position1 = transform.position;
-                foreach (GameObject enemy1 in targo)
+                float closestDistance = Mathf.Infinity;
+                Vector3 position = transform.position;
+                foreach (GameObject target in targets)
                 {
-                    Vector3 difference = enemy1.transform.position - position1;
+                    Vector3 difference = target.transform.position - position;
                     // Squared distance is enough for choosing the nearest target and avoids a
                     // square root.
                     float currentDistance = difference.sqrMagnitude;
-                    if (currentDistance < distance1)
+                    if (currentDistance < closestDistance)
                     {
-                        distance1 = currentDistance;
+                        closestDistance = currentDistance;
 
                         // The full 3D LookAt snaps at once, tilting up or down too. Each closer
                         // hit overrides the previous one.
-                        this.transform.LookAt(enemy1.transform);
+                        this.transform.LookAt(target.transform);
                     }
                 }
             }
             else if (GameObject.FindWithTag("RIDE") != null)
             {
-                GameObject[] targe;
-                targe = GameObject.FindGameObjectsWithTag("RIDE");
+                GameObject[] targets;
+                targets = GameObject.FindGameObjectsWithTag("RIDE");
 
-                float distance1 = Mathf.Infinity;
-                Vector3 position1 = transform.position;
-                foreach (GameObject enemy1 in targe)
+                float closestDistance = Mathf.Infinity;
+                Vector3 position = transform.position;
+                foreach (GameObject target in targets)
                 {
-                    Vector3 difference = enemy1.transform.position - position1;
+                    Vector3 difference = target.transform.position - position;
                     float currentDistance = difference.sqrMagnitude;
-                    if (currentDistance < distance1)
+                    if (currentDistance < closestDistance)
                     {
-                        distance1 = currentDistance;
+                        closestDistance = currentDistance;
 
-                        this.transform.LookAt(enemy1.transform);
+                        this.transform.LookAt(target.transform);
                     }
 
                 }

@@ -4,7 +4,7 @@ using UnityEngine;
 public class onoff_script : MonoBehaviour
 {
 
-    bool shaomao;
+    bool hidden;
     Renderer rendering;
     // Start is called before the first frame update
     void Start()
@@ -21,15 +21,15 @@ public class onoff_script : MonoBehaviour
 
     void showGogo()
     {
-        if (shaomao == false)
+        if (hidden == false)
         {
             rendering.enabled = false;
-            shaomao = true;
+            hidden = true;
         }
         else
         {
             rendering.enabled = true;
-            shaomao = false;
+            hidden = false;
         }
     }
 
