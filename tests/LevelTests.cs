@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>One test a job of the level scene (JOBS.md 16 to 35).</summary>
+/// <summary>One test for each job of the level scene.</summary>
 public class LevelTests : Play
 {
     static void Near(Vector3 expected, Vector3 actual)

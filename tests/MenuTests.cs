@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>One test a job of the menu scene (JOBS.md 1 to 15).</summary>
+/// <summary>One test for each job of the menu scene.</summary>
 public class MenuTests : Play
 {
     [Fact]
